@@ -6,23 +6,27 @@ using System.Security;
 
 internal partial class Module1
 {
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void* memmove(void* p0, void* p1, uint p2);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void delete(void* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void* @new(uint p0);
+
+	internal static unsafe void delete(void* p0, void* p1)
+	{
+	}
+
+	[DllImport("msvcrt", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void bbi(std._Container_base0* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcrt", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void bsx(std._Container_base0* p0, std._Container_base0* p1);
 
@@ -61,6 +65,42 @@ internal partial class Module1
 		}
 		int num = (int)(ptr - _Ptr);
 		return aaf(a, _Ptr, (uint)num);
+	}
+
+	internal static unsafe std.bf* aaf(std.bf* a, std.bf* _Right, uint _Roff, uint _Count)
+	{
+		sbyte* ptr = ((16u <= (uint)(*(int*)((IntPtr)(void*)_Right + 20))) ? (*(sbyte**)(void*)_Right) : ((sbyte*)_Right));
+		uint num = (uint)(*(int*)((IntPtr)(void*)_Right + 16)) - _Roff;
+		if (_Count < num)
+		{
+			num = _Count;
+		}
+		return aaf(a, ptr + _Roff, num);
+	}
+
+	internal static unsafe std.bf* aaf(std.bf* a, sbyte* _Ptr, uint _Count)
+	{
+		uint num = (uint)(*(int*)((IntPtr)(void*)a + 20));
+		sbyte* ptr;
+		if (num < _Count)
+		{
+			ptr = (sbyte*)@new(_Count + 1);
+			memmove(ptr, _Ptr, _Count);
+			if (16u <= num)
+			{
+				delete(*(void**)(void*)a);
+			}
+			*(void**)(void*)a = ptr;
+			*(int*)((IntPtr)(void*)a + 20) = (int)_Count;
+		}
+		else
+		{
+			ptr = ((16u <= num) ? (*(sbyte**)(void*)a) : ((sbyte*)a));
+			memmove(ptr, _Ptr, _Count);
+		}
+		ptr[_Count] = 0;
+		*(int*)((IntPtr)(void*)a + 16) = (int)_Count;
+		return a;
 	}
 
 	internal static unsafe Guid FromGUID(_GUID* guid)
@@ -471,6 +511,11 @@ internal partial class Module1
 		return (bool**)alh(_Count, 0);
 	}
 
+	internal static unsafe bool** alh(uint _Count, int __unnamed001)
+	{
+		return (bool**)@new(_Count * (uint)sizeof(bool*));
+	}
+
 	internal static unsafe void PushBackInt(std.gu* a, int* _Val)
 	{
 		int* ptr;
@@ -520,6 +565,24 @@ internal partial class Module1
 			throw;
 		}
 		*(int*)((IntPtr)(void*)a + 4) = *(int*)((IntPtr)(void*)a + 4) + 4;
+	}
+
+	internal static unsafe void aji(std.gu* a, uint _Count)
+	{
+		uint num = IntVectorSize(a);
+		if (IntVectorCapacity(a) < num + _Count)
+		{
+			uint num2 = IntVectorGrowTo(a, num + _Count);
+			int* ptr = AllocateInt((std.gz*)a, num2);
+			IntVectorUninitializedMove(a, (int*)(*(int*)a), (int*)(*(int*)((IntPtr)(void*)a + 4)), ptr);
+			if (*(int*)a != 0)
+			{
+				DeallocateInt((std.gz*)a, (int*)(*(int*)a), IntVectorCapacity(a));
+			}
+			*(int*)a = (int)ptr;
+			*(int*)((IntPtr)(void*)a + 4) = (int)(ptr + num);
+			*(int*)((IntPtr)(void*)a + 8) = (int)(ptr + num2);
+		}
 	}
 
 	internal static unsafe std.hh* IntVectorBegin(std.gu* a, std.hh* i)
@@ -599,6 +662,24 @@ internal partial class Module1
 		*(int*)((IntPtr)(void*)a + 4) = *(int*)((IntPtr)(void*)a + 4) + 8;
 	}
 
+	internal static unsafe void ajm(std.gv* a, uint _Count)
+	{
+		uint num = DoubleVectorSize(a);
+		if (DoubleVectorCapacity(a) < num + _Count)
+		{
+			uint num2 = DoubleVectorGrowTo(a, num + _Count);
+			double* ptr = AllocateDouble((std.hb*)a, num2);
+			DoubleVectorUninitializedMove(a, (double*)(*(int*)a), (double*)(*(int*)((IntPtr)(void*)a + 4)), ptr);
+			if (*(int*)a != 0)
+			{
+				DeallocateDouble((std.hb*)a, (double*)(*(int*)a), DoubleVectorCapacity(a));
+			}
+			*(int*)a = (int)ptr;
+			*(int*)((IntPtr)(void*)a + 4) = (int)(ptr + num);
+			*(int*)((IntPtr)(void*)a + 8) = (int)(ptr + num2);
+		}
+	}
+
 	internal static unsafe std.hi* DoubleVectorBegin(std.gv* a, std.hi* i)
 	{
 		*(int*)i = *(int*)a;
@@ -633,6 +714,11 @@ internal partial class Module1
 	internal static unsafe std._Container_proxy* AllocateProxy(std.hj* a, uint _Count)
 	{
 		return alo(_Count, 0);
+	}
+
+	internal static unsafe std._Container_proxy* alo(uint _Count, int __unnamed001)
+	{
+		return (std._Container_proxy*)@new(_Count * (uint)sizeof(std._Container_proxy));
 	}
 
 	internal static unsafe int* IntIteratorDeref(std.hh* _Pnext)
@@ -811,6 +897,11 @@ internal partial class Module1
 		return alt(_Count, 0);
 	}
 
+	internal static unsafe int* alt(uint _Count, int __unnamed001)
+	{
+		return (int*)@new(_Count * 4u);
+	}
+
 	internal static unsafe uint IntAllocatorMaxSize(std.gz* a)
 	{
 		return 1073741823u;
@@ -819,6 +910,11 @@ internal partial class Module1
 	internal static unsafe double* AllocateDouble(std.hb* a, uint _Count)
 	{
 		return alu(_Count, 0);
+	}
+
+	internal static unsafe double* alu(uint _Count, int __unnamed001)
+	{
+		return (double*)@new(_Count * 8u);
 	}
 
 	internal static unsafe uint DoubleAllocatorMaxSize(std.hb* a)

@@ -1,0 +1,6 @@
+namespace UsbNetDll
+{
+    public class CRoboStatorDeviceNet : CRoboDeviceNet
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace UsbNetDll
+{
+    public abstract class CStg200xBasicNet
+    {
+    }
+}
