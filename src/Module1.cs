@@ -8,27 +8,27 @@ internal partial class Module1
 {
 	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void* memmove(void* p0, void* p1, uint p2);
+	internal static extern unsafe void* memmove(void* _Dst, void* _Src, uint _Size);
 
 	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void delete(void* p0);
+	internal static extern unsafe void delete(void* _Ptr);
 
 	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void* @new(uint p0);
+	internal static extern unsafe void* @new(uint _Size);
 
-	internal static unsafe void delete(void* p0, void* p1)
+	internal static unsafe void delete(void* _Ptr, void* _Where)
 	{
 	}
 
 	[DllImport("msvcrt", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void bbi(std._Container_base0* p0);
+	internal static extern unsafe void bbi(std._Container_base0* a);
 
 	[DllImport("msvcrt", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void bsx(std._Container_base0* p0, std._Container_base0* p1);
+	internal static extern unsafe void bsx(std._Container_base0* a, std._Container_base0* _Right);
 
 	[SpecialName]
 	internal static unsafe std.bf* CopyConstructString(std.bf* a, std.bf* _Right)
@@ -123,10 +123,10 @@ internal partial class Module1
 		return a;
 	}
 
-	internal static unsafe void* DeleteCallbacks(UsbNetDll.CStg200xDownloadNet_Callbacks* a, uint i)
+	internal static unsafe void* DeleteCallbacks(UsbNetDll.CStg200xDownloadNet_Callbacks* a, uint flags)
 	{
 		FreePollStatusHandle((gm*)a);
-		if ((i & 1) != 0)
+		if ((flags & 1) != 0)
 		{
 			delete(a);
 		}
@@ -414,7 +414,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal static unsafe std.gz* CopyIntAllocator(std.gz* a, std.gz* i)
+	internal static unsafe std.gz* CopyIntAllocator(std.gz* a, std.gz* _Right)
 	{
 		return a;
 	}
@@ -466,7 +466,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal static unsafe std.hb* CopyDoubleAllocator(std.hb* a, std.hb* i)
+	internal static unsafe std.hb* CopyDoubleAllocator(std.hb* a, std.hb* _Right)
 	{
 		return a;
 	}
@@ -496,12 +496,12 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void DeallocateBool(std.fl* a, bool* _Ptr, uint __unnamed001)
+	internal static unsafe void DeallocateBool(std.fl* a, bool* _Ptr, uint _Count)
 	{
 		delete(_Ptr);
 	}
 
-	internal static unsafe void DeallocateBoolPtr(std.hg* a, bool** _Ptr, uint __unnamed001)
+	internal static unsafe void DeallocateBoolPtr(std.hg* a, bool** _Ptr, uint _Count)
 	{
 		delete(_Ptr);
 	}
@@ -585,28 +585,28 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe std.hh* IntVectorBegin(std.gu* a, std.hh* i)
+	internal static unsafe std.hh* IntVectorBegin(std.gu* a, std.hh* result)
 	{
-		*(int*)i = *(int*)a;
-		return i;
+		*(int*)result = *(int*)a;
+		return result;
 	}
 
-	internal static unsafe std.hh* IntVectorEnd(std.gu* a, std.hh* i)
+	internal static unsafe std.hh* IntVectorEnd(std.gu* a, std.hh* result)
 	{
-		*(int*)i = *(int*)((IntPtr)(void*)a + 4);
-		return i;
+		*(int*)result = *(int*)((IntPtr)(void*)a + 4);
+		return result;
 	}
 
-	internal static unsafe std.gz* IntVectorGetAllocator(std.gu* a, std.gz* i)
+	internal static unsafe std.gz* IntVectorGetAllocator(std.gu* a, std.gz* result)
 	{
-		return i;
+		return result;
 	}
 
 	internal static unsafe void IntVectorDestroyRange(std.gu* a, int* _First, int* _Last)
 	{
 	}
 
-	internal static unsafe void DeallocateInt(std.gz* a, int* _Ptr, uint __unnamed001)
+	internal static unsafe void DeallocateInt(std.gz* a, int* _Ptr, uint _Count)
 	{
 		delete(_Ptr);
 	}
@@ -680,33 +680,33 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe std.hi* DoubleVectorBegin(std.gv* a, std.hi* i)
+	internal static unsafe std.hi* DoubleVectorBegin(std.gv* a, std.hi* result)
 	{
-		*(int*)i = *(int*)a;
-		return i;
+		*(int*)result = *(int*)a;
+		return result;
 	}
 
-	internal static unsafe std.hi* DoubleVectorEnd(std.gv* a, std.hi* i)
+	internal static unsafe std.hi* DoubleVectorEnd(std.gv* a, std.hi* result)
 	{
-		*(int*)i = *(int*)((IntPtr)(void*)a + 4);
-		return i;
+		*(int*)result = *(int*)((IntPtr)(void*)a + 4);
+		return result;
 	}
 
-	internal static unsafe std.hb* DoubleVectorGetAllocator(std.gv* a, std.hb* i)
+	internal static unsafe std.hb* DoubleVectorGetAllocator(std.gv* a, std.hb* result)
 	{
-		return i;
+		return result;
 	}
 
 	internal static unsafe void DoubleVectorDestroyRange(std.gv* a, double* _First, double* _Last)
 	{
 	}
 
-	internal static unsafe void DeallocateDouble(std.hb* a, double* _Ptr, uint __unnamed001)
+	internal static unsafe void DeallocateDouble(std.hb* a, double* _Ptr, uint _Count)
 	{
 		delete(_Ptr);
 	}
 
-	internal static unsafe void DeallocateProxy(std.hj* a, std._Container_proxy* _Ptr, uint __unnamed001)
+	internal static unsafe void DeallocateProxy(std.hj* a, std._Container_proxy* _Ptr, uint _Count)
 	{
 		delete(_Ptr);
 	}
@@ -766,7 +766,7 @@ internal partial class Module1
 		return (uint)_Ptr < (uint)(*(int*)((IntPtr)(void*)a + 4)) && (uint)(*(int*)a) <= (uint)_Ptr;
 	}
 
-	internal static unsafe void IntVectorOrphanRange(std.gu* a, int* i, int* n)
+	internal static unsafe void IntVectorOrphanRange(std.gu* a, int* _First, int* _Last)
 	{
 	}
 
@@ -776,7 +776,7 @@ internal partial class Module1
 		return (uint)_Ptr < (uint)(*(int*)((IntPtr)(void*)a + 4)) && (uint)(*(int*)a) <= (uint)_Ptr;
 	}
 
-	internal static unsafe void DoubleVectorOrphanRange(std.gv* a, double* i, double* n)
+	internal static unsafe void DoubleVectorOrphanRange(std.gv* a, double* _First, double* _Last)
 	{
 	}
 
@@ -878,7 +878,7 @@ internal partial class Module1
 		return a;
 	}
 
-	internal static unsafe void IntConstIteratorCompat(std.gs* a, std.gs* i)
+	internal static unsafe void IntConstIteratorCompat(std.gs* a, std.gs* _Right)
 	{
 	}
 
@@ -888,7 +888,7 @@ internal partial class Module1
 		return a;
 	}
 
-	internal static unsafe void DoubleConstIteratorCompat(std.gt* a, std.gt* i)
+	internal static unsafe void DoubleConstIteratorCompat(std.gt* a, std.gt* _Right)
 	{
 	}
 
@@ -964,12 +964,12 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe std.hg* ConvertBoolPtrAllocator(std.hg* a, std.fl* i)
+	internal static unsafe std.hg* ConvertBoolPtrAllocator(std.hg* a, std.fl* _Right)
 	{
 		return a;
 	}
 
-	internal static unsafe std.hj* ConvertProxyAllocator(std.hj* a, std.fl* i)
+	internal static unsafe std.hj* ConvertProxyAllocator(std.hj* a, std.fl* _Right)
 	{
 		return a;
 	}
@@ -1182,13 +1182,13 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IntAllocatorEqual(std.gz* a, std.gz* i)
+	internal static unsafe bool IntAllocatorEqual(std.gz* a, std.gz* _Right)
 	{
 		return true;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool DoubleAllocatorEqual(std.hb* a, std.hb* i)
+	internal static unsafe bool DoubleAllocatorEqual(std.hb* a, std.hb* _Right)
 	{
 		return true;
 	}
