@@ -176,9 +176,8 @@ internal partial class Module1
 	[SecurityCritical]
 	internal static unsafe void FreePollStatusHandle(gm* a)
 	{
-		IntPtr handle = new IntPtr(*(void**)(void*)a);
-		GCHandle gCHandle = (GCHandle)handle;
-		gCHandle.Free();
+		GCHandle handle = (GCHandle)new IntPtr(*(void**)(void*)a);
+		handle.Free();
 		*(void**)(void*)a = null;
 	}
 
@@ -186,26 +185,23 @@ internal partial class Module1
 	[SecurityCritical]
 	internal static unsafe gm* SetPollStatus(gm* a, UsbNetDll.OnStg200xPollStatus t)
 	{
-		IntPtr handle = new IntPtr(*(void**)(void*)a);
-		GCHandle gCHandle = (GCHandle)handle;
-		gCHandle.Target = t;
+		GCHandle handle = (GCHandle)new IntPtr(*(void**)(void*)a);
+		handle.Target = t;
 		return a;
 	}
 
 	[SecuritySafeCritical]
 	internal static unsafe UsbNetDll.OnStg200xPollStatus GetPollStatus(gm* a)
 	{
-		IntPtr handle = new IntPtr(*(void**)(void*)a);
-		GCHandle gCHandle = (GCHandle)handle;
-		return (UsbNetDll.OnStg200xPollStatus)gCHandle.Target;
+		GCHandle handle = (GCHandle)new IntPtr(*(void**)(void*)a);
+		return (UsbNetDll.OnStg200xPollStatus)handle.Target;
 	}
 
 	[SecuritySafeCritical]
 	internal static unsafe UsbNetDll.OnStg200xPollStatus DerefPollStatus(gm* a)
 	{
-		IntPtr handle = new IntPtr(*(void**)(void*)a);
-		GCHandle gCHandle = (GCHandle)handle;
-		return (UsbNetDll.OnStg200xPollStatus)gCHandle.Target;
+		GCHandle handle = (GCHandle)new IntPtr(*(void**)(void*)a);
+		return (UsbNetDll.OnStg200xPollStatus)handle.Target;
 	}
 
 	[DebuggerStepThrough]
@@ -221,9 +217,8 @@ internal partial class Module1
 	[SecurityCritical]
 	internal static unsafe void FreeDataHandle(gn* a)
 	{
-		IntPtr handle = new IntPtr(*(void**)(void*)a);
-		GCHandle gCHandle = (GCHandle)handle;
-		gCHandle.Free();
+		GCHandle handle = (GCHandle)new IntPtr(*(void**)(void*)a);
+		handle.Free();
 		*(void**)(void*)a = null;
 	}
 
@@ -231,26 +226,23 @@ internal partial class Module1
 	[SecurityCritical]
 	internal static unsafe gn* SetDataHandler(gn* a, UsbNetDll.OnStg200xDataHandler t)
 	{
-		IntPtr handle = new IntPtr(*(void**)(void*)a);
-		GCHandle gCHandle = (GCHandle)handle;
-		gCHandle.Target = t;
+		GCHandle handle = (GCHandle)new IntPtr(*(void**)(void*)a);
+		handle.Target = t;
 		return a;
 	}
 
 	[SecuritySafeCritical]
 	internal static unsafe UsbNetDll.OnStg200xDataHandler GetDataHandler(gn* a)
 	{
-		IntPtr handle = new IntPtr(*(void**)(void*)a);
-		GCHandle gCHandle = (GCHandle)handle;
-		return (UsbNetDll.OnStg200xDataHandler)gCHandle.Target;
+		GCHandle handle = (GCHandle)new IntPtr(*(void**)(void*)a);
+		return (UsbNetDll.OnStg200xDataHandler)handle.Target;
 	}
 
 	[SecuritySafeCritical]
 	internal static unsafe UsbNetDll.OnStg200xDataHandler DerefDataHandler(gn* a)
 	{
-		IntPtr handle = new IntPtr(*(void**)(void*)a);
-		GCHandle gCHandle = (GCHandle)handle;
-		return (UsbNetDll.OnStg200xDataHandler)gCHandle.Target;
+		GCHandle handle = (GCHandle)new IntPtr(*(void**)(void*)a);
+		return (UsbNetDll.OnStg200xDataHandler)handle.Target;
 	}
 
 	[DebuggerStepThrough]
@@ -266,9 +258,8 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe void FreeErrorHandle(go* a)
 	{
-		IntPtr handle = new IntPtr(*(void**)(void*)a);
-		GCHandle gCHandle = (GCHandle)handle;
-		gCHandle.Free();
+		GCHandle handle = (GCHandle)new IntPtr(*(void**)(void*)a);
+		handle.Free();
 		*(void**)(void*)a = null;
 	}
 
@@ -276,26 +267,23 @@ internal partial class Module1
 	[SecurityCritical]
 	internal static unsafe go* SetErrorHandler(go* a, UsbNetDll.OnStg200xErrorHandler t)
 	{
-		IntPtr handle = new IntPtr(*(void**)(void*)a);
-		GCHandle gCHandle = (GCHandle)handle;
-		gCHandle.Target = t;
+		GCHandle handle = (GCHandle)new IntPtr(*(void**)(void*)a);
+		handle.Target = t;
 		return a;
 	}
 
 	[SecuritySafeCritical]
 	internal static unsafe UsbNetDll.OnStg200xErrorHandler GetErrorHandler(go* a)
 	{
-		IntPtr handle = new IntPtr(*(void**)(void*)a);
-		GCHandle gCHandle = (GCHandle)handle;
-		return (UsbNetDll.OnStg200xErrorHandler)gCHandle.Target;
+		GCHandle handle = (GCHandle)new IntPtr(*(void**)(void*)a);
+		return (UsbNetDll.OnStg200xErrorHandler)handle.Target;
 	}
 
 	[SecuritySafeCritical]
 	internal static unsafe UsbNetDll.OnStg200xErrorHandler DerefErrorHandler(go* a)
 	{
-		IntPtr handle = new IntPtr(*(void**)(void*)a);
-		GCHandle gCHandle = (GCHandle)handle;
-		return (UsbNetDll.OnStg200xErrorHandler)gCHandle.Target;
+		GCHandle handle = (GCHandle)new IntPtr(*(void**)(void*)a);
+		return (UsbNetDll.OnStg200xErrorHandler)handle.Target;
 	}
 
 	internal static unsafe std._Container_proxy* ConstructContainerProxy(std._Container_proxy* a)
