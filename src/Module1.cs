@@ -63,8 +63,7 @@ internal partial class Module1
 			}
 			while (*ptr != 0);
 		}
-		int num = (int)(ptr - _Ptr);
-		return aaf(a, _Ptr, (uint)num);
+		return aaf(a, _Ptr, (uint)(ptr - _Ptr));
 	}
 
 	internal static unsafe std.bf* aaf(std.bf* a, std.bf* _Right, uint _Roff, uint _Count)
@@ -105,8 +104,7 @@ internal partial class Module1
 
 	internal static unsafe Guid FromGUID(_GUID* guid)
 	{
-		Guid result = new Guid((uint)(*(int*)guid), *(ushort*)((IntPtr)guid + 4), *(ushort*)((IntPtr)guid + 6), *(byte*)((IntPtr)guid + 8), *(byte*)((IntPtr)guid + 9), *(byte*)((IntPtr)guid + 10), *(byte*)((IntPtr)guid + 11), *(byte*)((IntPtr)guid + 12), *(byte*)((IntPtr)guid + 13), *(byte*)((IntPtr)guid + 14), *(byte*)((IntPtr)guid + 15));
-		return result;
+		return new Guid((uint)(*(int*)guid), *(ushort*)((IntPtr)guid + 4), *(ushort*)((IntPtr)guid + 6), *(byte*)((IntPtr)guid + 8), *(byte*)((IntPtr)guid + 9), *(byte*)((IntPtr)guid + 10), *(byte*)((IntPtr)guid + 11), *(byte*)((IntPtr)guid + 12), *(byte*)((IntPtr)guid + 13), *(byte*)((IntPtr)guid + 14), *(byte*)((IntPtr)guid + 15));
 	}
 
 	internal static unsafe void ForwardPollStatus(void* param, uint status)
@@ -148,10 +146,10 @@ internal partial class Module1
 
 	internal static unsafe void ForwardError(void* param)
 	{
-		void* param2 = (void*)((IntPtr)param + 4);
-		if (GetErrorHandler((go*)param2) != null)
+		go* slot = (go*)((IntPtr)param + 4);
+		if (GetErrorHandler(slot) != null)
 		{
-			DerefErrorHandler((go*)param2)();
+			DerefErrorHandler(slot)();
 		}
 	}
 
@@ -473,7 +471,7 @@ internal partial class Module1
 	internal static unsafe void BoolContainerPopBack(std.fc* a)
 	{
 		uint num = (uint)(*(int*)((IntPtr)(void*)a + 16));
-		if (!(num == 0))
+		if (num != 0)
 		{
 			uint num2 = num - 1u;
 			*(int*)((IntPtr)(void*)a + 16) = (int)num2;
@@ -828,13 +826,12 @@ internal partial class Module1
 	{
 		uint num = (uint)(*(int*)((IntPtr)(void*)a + 8) - *(int*)a >> 2);
 		uint num2 = num >> 1;
-		uint num3 = ((1073741823u - num2 < num) ? 0u : (num2 + num));
-		uint num4 = num3;
+		uint num3 = ((IntVectorMaxSize(a) - num2 < num) ? 0u : (num2 + num));
 		if (num3 < _Count)
 		{
-			num4 = _Count;
+			num3 = _Count;
 		}
-		return num4;
+		return num3;
 	}
 
 	internal static unsafe uint DoubleVectorCapacity(std.gv* a)
@@ -851,13 +848,12 @@ internal partial class Module1
 	{
 		uint num = (uint)(*(int*)((IntPtr)(void*)a + 8) - *(int*)a >> 3);
 		uint num2 = num >> 1;
-		uint num3 = ((536870911u - num2 < num) ? 0u : (num2 + num));
-		uint num4 = num3;
+		uint num3 = ((DoubleVectorMaxSize(a) - num2 < num) ? 0u : (num2 + num));
 		if (num3 < _Count)
 		{
-			num4 = _Count;
+			num3 = _Count;
 		}
-		return num4;
+		return num3;
 	}
 
 	internal static unsafe std.gs* ConstructIntConstIterator(std.gs* a, int* _Parg, std._Container_base0* _Pvector)
@@ -1145,8 +1141,7 @@ internal partial class Module1
 
 	internal static unsafe std._Scalar_ptr_iterator_tag PointerCategory(bool** _Dest, bool** _Src)
 	{
-		std._Scalar_ptr_iterator_tag result = default(std._Scalar_ptr_iterator_tag);
-		return result;
+		return default;
 	}
 
 	internal static unsafe bool** UninitializedCopyBoolPtr(bool** _First, bool** _Last, bool** _Dest, std.hg* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
@@ -1157,7 +1152,7 @@ internal partial class Module1
 
 	internal static unsafe bool** NullBoolPtr(bool** _Ptr)
 	{
-		return (bool**)null;
+		return null;
 	}
 
 	internal static unsafe void DestroyBoolPtrRange(bool** _First, bool** _Last, std.hg* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
