@@ -515,7 +515,6 @@ internal partial class Module1
 			}
 			ptr = (int*)(void*)(*(int*)a + (int)num * 4);
 			ptr2 = (int*)(*(int*)((IntPtr)(void*)a + 4));
-			IntPtr intPtr = (IntPtr)(void*)ptr2;
 			try
 			{
 				if (ptr2 != null)
@@ -525,7 +524,7 @@ internal partial class Module1
 			}
 			catch
 			{
-				delete(ptr2, intPtr.ToPointer());
+				delete(ptr2, ptr2);
 				throw;
 			}
 			*(int*)((IntPtr)(void*)a + 4) = *(int*)((IntPtr)(void*)a + 4) + 4;
@@ -536,8 +535,6 @@ internal partial class Module1
 			aji(a, 1u);
 		}
 		ptr = (int*)(*(int*)((IntPtr)(void*)a + 4));
-		ptr2 = ptr;
-		IntPtr intPtr2 = (IntPtr)(void*)ptr2;
 		try
 		{
 			if (ptr != null)
@@ -547,7 +544,7 @@ internal partial class Module1
 		}
 		catch
 		{
-			delete(ptr2, intPtr2.ToPointer());
+			delete(ptr, ptr);
 			throw;
 		}
 		*(int*)((IntPtr)(void*)a + 4) = *(int*)((IntPtr)(void*)a + 4) + 4;
@@ -610,7 +607,6 @@ internal partial class Module1
 			}
 			ptr = (double*)(void*)(*(int*)a + (int)num * 8);
 			ptr2 = (double*)(*(int*)((IntPtr)(void*)a + 4));
-			IntPtr intPtr = (IntPtr)(void*)ptr2;
 			try
 			{
 				if (ptr2 != null)
@@ -620,7 +616,7 @@ internal partial class Module1
 			}
 			catch
 			{
-				delete(ptr2, intPtr.ToPointer());
+				delete(ptr2, ptr2);
 				throw;
 			}
 			*(int*)((IntPtr)(void*)a + 4) = *(int*)((IntPtr)(void*)a + 4) + 8;
@@ -631,8 +627,6 @@ internal partial class Module1
 			ajm(a, 1u);
 		}
 		ptr = (double*)(*(int*)((IntPtr)(void*)a + 4));
-		ptr2 = ptr;
-		IntPtr intPtr2 = (IntPtr)(void*)ptr2;
 		try
 		{
 			if (ptr != null)
@@ -642,7 +636,7 @@ internal partial class Module1
 		}
 		catch
 		{
-			delete(ptr2, intPtr2.ToPointer());
+			delete(ptr, ptr);
 			throw;
 		}
 		*(int*)((IntPtr)(void*)a + 4) = *(int*)((IntPtr)(void*)a + 4) + 8;
@@ -908,18 +902,16 @@ internal partial class Module1
 
 	internal static unsafe void ConstructBool(std.fl* _Alval, bool* _Pdest, bool* _Src)
 	{
-		bool* ptr = _Pdest;
-		IntPtr intPtr = (IntPtr)(void*)ptr;
 		try
 		{
-			if (ptr != null)
+			if (_Pdest != null)
 			{
-				*(sbyte*)ptr = *(sbyte*)_Src;
+				*(sbyte*)_Pdest = *(sbyte*)_Src;
 			}
 		}
 		catch
 		{
-			delete(_Pdest, intPtr.ToPointer());
+			delete(_Pdest, _Pdest);
 			throw;
 		}
 	}
@@ -995,18 +987,16 @@ internal partial class Module1
 
 	internal static unsafe void ConstructInt(std.gz* _Alval, int* _Pdest, int* _Src)
 	{
-		int* ptr = _Pdest;
-		IntPtr intPtr = (IntPtr)(void*)ptr;
 		try
 		{
-			if (ptr != null)
+			if (_Pdest != null)
 			{
-				*(int*)ptr = *(int*)_Src;
+				*(int*)_Pdest = *(int*)_Src;
 			}
 		}
 		catch
 		{
-			delete(_Pdest, intPtr.ToPointer());
+			delete(_Pdest, _Pdest);
 			throw;
 		}
 	}
@@ -1022,18 +1012,16 @@ internal partial class Module1
 
 	internal static unsafe void ConstructDouble(std.hb* _Alval, double* _Pdest, double* _Src)
 	{
-		double* ptr = _Pdest;
-		IntPtr intPtr = (IntPtr)(void*)ptr;
 		try
 		{
-			if (ptr != null)
+			if (_Pdest != null)
 			{
-				*(double*)ptr = *(double*)_Src;
+				*(double*)_Pdest = *(double*)_Src;
 			}
 		}
 		catch
 		{
-			delete(_Pdest, intPtr.ToPointer());
+			delete(_Pdest, _Pdest);
 			throw;
 		}
 	}
@@ -1070,18 +1058,16 @@ internal partial class Module1
 
 	internal static unsafe void AllocatorConstructBool(std.fl* a, bool* _Ptr, bool* _Val)
 	{
-		bool* ptr = _Ptr;
-		IntPtr intPtr = (IntPtr)(void*)ptr;
 		try
 		{
-			if (ptr != null)
+			if (_Ptr != null)
 			{
-				*(sbyte*)ptr = *(sbyte*)_Val;
+				*(sbyte*)_Ptr = *(sbyte*)_Val;
 			}
 		}
 		catch
 		{
-			delete(_Ptr, intPtr.ToPointer());
+			delete(_Ptr, _Ptr);
 			throw;
 		}
 	}
@@ -1096,36 +1082,32 @@ internal partial class Module1
 
 	internal static unsafe void AllocatorConstructInt(std.gz* a, int* _Ptr, int* _Val)
 	{
-		int* ptr = _Ptr;
-		IntPtr intPtr = (IntPtr)(void*)ptr;
 		try
 		{
-			if (ptr != null)
+			if (_Ptr != null)
 			{
-				*(int*)ptr = *(int*)_Val;
+				*(int*)_Ptr = *(int*)_Val;
 			}
 		}
 		catch
 		{
-			delete(_Ptr, intPtr.ToPointer());
+			delete(_Ptr, _Ptr);
 			throw;
 		}
 	}
 
 	internal static unsafe void AllocatorConstructDouble(std.hb* a, double* _Ptr, double* _Val)
 	{
-		double* ptr = _Ptr;
-		IntPtr intPtr = (IntPtr)(void*)ptr;
 		try
 		{
-			if (ptr != null)
+			if (_Ptr != null)
 			{
-				*(double*)ptr = *(double*)_Val;
+				*(double*)_Ptr = *(double*)_Val;
 			}
 		}
 		catch
 		{
-			delete(_Ptr, intPtr.ToPointer());
+			delete(_Ptr, _Ptr);
 			throw;
 		}
 	}
