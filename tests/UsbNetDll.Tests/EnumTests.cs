@@ -1,5 +1,3 @@
-using UsbNetDll;
-
 namespace UsbNetDll.Tests;
 
 public class EnumTests
